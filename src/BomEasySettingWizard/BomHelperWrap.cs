@@ -216,8 +216,9 @@ namespace BomEasySettingWizard{
         for (int i = 0; i < numberOfElement; ++i)
         {
           // Add throws ArgumentException if the command line repeats a parameter name, and any
-          // pairs added before that stay in the dictionary.
-          paramValue.Add(paramArray[i], valueArray[i]);
+          // pairs added before that stay in the dictionary. Each element is cut at its first NUL:
+          // under Mono the slot keeps the rest of its pre-filled spaces after the text.
+          paramValue.Add(paramArray[i].Split('\0')[0], valueArray[i].Split('\0')[0]);
         }
 
       }

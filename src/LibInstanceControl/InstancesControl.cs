@@ -7,6 +7,7 @@ using LibPluginInterface;
 using System.IO;
 using BomEasySettingWizard;
 using BomEasySettingWizard.Common;
+using Common = BomEasySettingWizard.Common;
 
 namespace LibInstanceControl
 {

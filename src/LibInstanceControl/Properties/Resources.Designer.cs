@@ -102,7 +102,7 @@ namespace LibInstanceControl.Properties {
         }
         
         /// <summary>
-        ///   インスタンスは５０個までしか作成できません。 に類似しているローカライズされた文字列を検索します。
+        ///   インスタンスは{0}個までしか作成できません。 に類似しているローカライズされた文字列を検索します。
         /// </summary>
         internal static string AddInstanceMaxError {
             get {
@@ -120,7 +120,7 @@ namespace LibInstanceControl.Properties {
         }
         
         /// <summary>
-        ///   保存するインスタンスがありません。 に類似しているローカライズされた文字列を検索します。
+        ///   保存するインスタンスがありません。 {0} に類似しているローカライズされた文字列を検索します。
         /// </summary>
         internal static string ArchiveIniNothing {
             get {
@@ -219,7 +219,7 @@ namespace LibInstanceControl.Properties {
         }
         
         /// <summary>
-        ///   ログ情報収集 に類似しているローカライズされた文字列を検索します。
+        ///   ログ情報収集 {0} {1} に類似しているローカライズされた文字列を検索します。
         /// </summary>
         internal static string ArchiveLog {
             get {
@@ -328,7 +328,7 @@ namespace LibInstanceControl.Properties {
         }
         
         /// <summary>
-        ///   起動オプションと起動オプションパラメータが重複しています。 に類似しているローカライズされた文字列を検索します。
+        ///   起動オプションと起動オプションパラメータが重複しています。 {0} に類似しているローカライズされた文字列を検索します。
         /// </summary>
         internal static string CommandParameterError {
             get {
@@ -374,7 +374,7 @@ namespace LibInstanceControl.Properties {
         }
         
         /// <summary>
-        ///   インスタンス(Instance.ini)|Instance.ini に類似しているローカライズされた文字列を検索します。
+        ///   監視テンプレート(*.cab)|*.cab に類似しているローカライズされた文字列を検索します。
         /// </summary>
         internal static string ImportDialogFilter {
             get {
@@ -392,7 +392,7 @@ namespace LibInstanceControl.Properties {
         }
         
         /// <summary>
-        ///   作成するインスタンスの情報を入力して下さい。インスタンスの作成後に変更できます。 に類似しているローカライズされた文字列を検索します。
+        ///   作成するインスタンスの情報を入力して下さい。インスタンスの作成後に変更できます。 {0} に類似しているローカライズされた文字列を検索します。
         /// </summary>
         internal static string ImportInstanceInfo {
             get {
@@ -420,7 +420,7 @@ namespace LibInstanceControl.Properties {
         
         /// <summary>
         ///  より大きいバージョンのインスタンス設定テンプレート情報ファイル(template.mst)をエクスポートしている為、このインスタンスは、インポートできませんでした。
-        ///新しいバージョンのProbeで、テンプレートを作成して下さい。 に類似しているローカライズされた文字列を検索します。
+        ///新しいバージョンのProbeで、テンプレートを作成して下さい。 {0} に類似しているローカライズされた文字列を検索します。
         /// </summary>
         internal static string ImportMonitorTemplateError {
             get {
@@ -585,7 +585,7 @@ namespace LibInstanceControl.Properties {
         }
         
         /// <summary>
-        ///   登録できるインスタンスは、一つもありません。 に類似しているローカライズされた文字列を検索します。
+        ///   登録できるインスタンスは、一つもありません。 {0} に類似しているローカライズされた文字列を検索します。
         /// </summary>
         internal static string InstancesIniNothing {
             get {
@@ -697,7 +697,7 @@ namespace LibInstanceControl.Properties {
         }
         
         /// <summary>
-        ///   チェックしたインスタンスを削除しますか？
+        ///   チェックしたインスタンス({0})を削除しますか？
         ///インスタンスのフォルダー以下のログ等はマイドキュメント内のアーカイブフォルダーへ移動してください。 に類似しているローカライズされた文字列を検索します。
         /// </summary>
         internal static string SelectInstanceDeleteAreYouSure {
@@ -707,7 +707,7 @@ namespace LibInstanceControl.Properties {
         }
         
         /// <summary>
-        ///   自動（遅延開始） に類似しているローカライズされた文字列を検索します。
+        ///   自動開始 に類似しているローカライズされた文字列を検索します。
         /// </summary>
         internal static string ServiceStartupAutomatic {
             get {
@@ -716,7 +716,7 @@ namespace LibInstanceControl.Properties {
         }
         
         /// <summary>
-        ///   自動開始 に類似しているローカライズされた文字列を検索します。
+        ///   自動（遅延開始） に類似しているローカライズされた文字列を検索します。
         /// </summary>
         internal static string ServiceStartupAutomaticDelayedStart {
             get {

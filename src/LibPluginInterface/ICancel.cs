@@ -1,0 +1,10 @@
+namespace LibPluginInterface
+{
+    /// <summary>
+    /// ホストがキャンセルを伝えるページ
+    /// </summary>
+    public interface ICancel
+    {
+        void Cancel();
+    }
+}
