@@ -18,7 +18,7 @@ namespace BomEasySettingWizard.Common
         }
 
         /// <summary>
-        /// 取得：値、キーがなければ空文字列。設定：null はキーを削除する
+        /// 取得：値、キーがなければ空文字列。設定：キーがなければセクションの最後に追加する
         /// </summary>
         public string this[string section, string key]
         {
@@ -33,16 +33,9 @@ namespace BomEasySettingWizard.Common
                 int index = FindKey(lines, section, key, out sectionEnd);
                 if (0 <= index)
                 {
-                    if (value == null)
-                    {
-                        lines.RemoveAt(index);
-                    }
-                    else
-                    {
-                        lines[index] = key + "=" + value;
-                    }
+                    lines[index] = key + "=" + value;
                 }
-                else if (value != null)
+                else
                 {
                     if (sectionEnd < 0)
                     {
