@@ -434,16 +434,16 @@ namespace LibInstanceControl
                 switch (type)
                 {
                     case INSTANCE_TYPE.LOCAL:
-                        connectionType = 0;
+                        connectionType = BomHelperWrap.MXH_INSTANCE_CON_TYPE_LOCAL;
                         break;
                     case INSTANCE_TYPE.REMOTE:
-                        connectionType = 1;
+                        connectionType = BomHelperWrap.MXH_INSTANCE_CON_TYPE_REMOTE;
                         break;
                     case INSTANCE_TYPE.LINUX:
-                        connectionType = 2;
+                        connectionType = BomHelperWrap.MXH_INSTANCE_CON_TYPE_LINUX_OP;
                         break;
                     case INSTANCE_TYPE.VM:
-                        connectionType = 3;
+                        connectionType = BomHelperWrap.MXH_INSTANCE_CON_TYPE_VMWARE_OP;
                         break;
                     default:
                         _logger.Error("instance type Error:{0}", type);
