@@ -92,7 +92,7 @@ namespace BomEasySettingWizard{
     /// <param name="encryptText">複合対象の暗号化済み文字列</param>
     /// <param name="plainTextLength">複合化した文字列を格納する文字列バッファのキャパシティ</param>
     /// <returns>複合化した文字列,失敗した場合は空文字列を返す</returns>
-    public static String Decrypt(String encryptText, int plainTextLength = 4096)
+    public static String Decrypt(String encryptText, int plainTextLength = PubConstant.BUFF4KSIZE)
     {
       // Null or empty input returns "" without calling the native code, so an empty result cannot
       // tell "no input" from "decrypt failed".
@@ -113,7 +113,7 @@ namespace BomEasySettingWizard{
     /// <param name="plainText">暗号化対象の文字列</param>
     /// <param name="encodeTextLength">暗号化された文字列を格納する文字列バッファのキャパシティ</param>
     /// <returns>暗号化された文字列 ,失敗した場合は空文字列を返す</returns>
-    public static String Encrypt(String plainText, int encodeTextLength = 4096)
+    public static String Encrypt(String plainText, int encodeTextLength = PubConstant.BUFF4KSIZE)
     {
       // Null or empty input returns "" without calling the native code, the same as when
       // encryption fails.
@@ -161,7 +161,7 @@ namespace BomEasySettingWizard{
     /// <summary>
     /// 名前付きのパラメーターからコマンドライン文字列を作成する
     /// </summary>
-    public static String MakeCommandLine(Dictionary<String,String> paramValues,int bufferSize = 4096)
+    public static String MakeCommandLine(Dictionary<String,String> paramValues,int bufferSize = PubConstant.BUFF4KSIZE)
     {
       StringBuilder sb = new StringBuilder(bufferSize);
       // Keys and values go into parallel arrays by index, so the pair at index i stays matched.
@@ -193,7 +193,7 @@ namespace BomEasySettingWizard{
     /// <summary>
     /// コマンドライン文字列を分解する
     /// </summary>
-    public static bool CommandLine2Array(String commandLine, Dictionary<String, String> paramValue, int elementCount = 256, int stringBufferSize = 4096)
+    public static bool CommandLine2Array(String commandLine, Dictionary<String, String> paramValue, int elementCount = PubConstant.BUFF256, int stringBufferSize = PubConstant.BUFF4KSIZE)
     {
       // elementCount caps how many pairs can come back. With the defaults that is 256 pairs of up
       // to 4096 characters each.
