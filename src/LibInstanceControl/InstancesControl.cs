@@ -308,20 +308,18 @@ namespace LibInstanceControl
                 // An import with no startup key therefore yields automatic start.
                 set
                 {
-                    var str = value;
-
                     //startupTypeに変換
-                    if (SC_STARTUP_TYPE_AUTO == str)
+                    if (SC_STARTUP_TYPE_AUTO == value)
                     {
                         //自動起動
                         startupType = STARTUP_TYPE.AUTOMATIC;
                     }
-                    else if (SC_STARTUP_TYPE_DEMAND == str)
+                    else if (SC_STARTUP_TYPE_DEMAND == value)
                     {
                         //手動
                         startupType = STARTUP_TYPE.MANUAL;
                     }
-                    else if (SC_STARTUP_TYPE_DELAYED_AUTO == str)
+                    else if (SC_STARTUP_TYPE_DELAYED_AUTO == value)
                     {
                         //自動起動（遅延開始）
                         startupType = STARTUP_TYPE.AUTOMATIC_DELAYED_START;
@@ -681,13 +679,13 @@ namespace LibInstanceControl
             get
             {
                 return
-                    (ARCHIVESELECT)(from RadioButton radio in groupBoxArchive.Controls.OfType<RadioButton>()
+                    (ARCHIVESELECT)(from radio in groupBoxArchive.Controls.OfType<RadioButton>()
                                     where radio.Checked
                                     select radio).FirstOrDefault().Tag;
             }
             set
             {
-                (from RadioButton radio in groupBoxArchive.Controls.OfType<RadioButton>()
+                (from radio in groupBoxArchive.Controls.OfType<RadioButton>()
                  where (ARCHIVESELECT)radio.Tag == value
                  select radio).FirstOrDefault().Checked = true;
             }
@@ -1261,16 +1259,16 @@ namespace LibInstanceControl
                     if (0 == string.Compare(Path.GetExtension(template), ".cab", true))
                     {
                         int conType = Instance.InstanceType2ConType(instance.instanceType);
-                        var id = new System.Text.StringBuilder(PubConstant.BUFF4KSIZE);
-                        uint buflen = (uint)id.Capacity;
+                        var errorMessage = new System.Text.StringBuilder(PubConstant.BUFF4KSIZE);
+                        uint buflen = (uint)errorMessage.Capacity;
                         // テンプレートファイルの内容とインスタンス情報の整合性チェック
-                        if (BomHelperWrap.InstanceMatchMonitorTemplate(conType, template, id, buflen))
+                        if (BomHelperWrap.InstanceMatchMonitorTemplate(conType, template, errorMessage, buflen))
                         {
                             importFiles.Add(template);
                         }
                         else
                         {
-                            string message = string.Format(Properties.Resources.ImportMonitorTemplateError, id.ToString());
+                            string message = string.Format(Properties.Resources.ImportMonitorTemplateError, errorMessage.ToString());
                             _logger.Warn(message, Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         }
                     }
@@ -1550,7 +1548,7 @@ namespace LibInstanceControl
                 dlg = null;
                 // Cleared after the dialog, whether it was OK or cancelled.
                 _editInstance = null;
-                _logger.Info(Properties.Resources.InstanceEditEnd + "InstanceID: " + (string)selectedItem.Tag + "(" + viewInstance + ")");
+                _logger.Info(Properties.Resources.InstanceEditEnd + "InstanceID: " + selectedItem.Tag + "(" + viewInstance + ")");
             }
         }
 
@@ -1565,7 +1563,7 @@ namespace LibInstanceControl
                 {
                     _instances.Remove((string)item.Tag);
                     listViewInstances.Items.Remove(item);
-                    _logger.Info("delete InstanceID: " + (string)item.Tag + "(" + instanceId + ")");
+                    _logger.Info("delete InstanceID: " + item.Tag + "(" + instanceId + ")");
                 }
             }
         }
