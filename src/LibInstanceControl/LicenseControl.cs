@@ -63,7 +63,7 @@ namespace LibInstanceControl
         {
             get
             {
-                return (UserControl)this;
+                return this;
             }
         }
 

@@ -71,7 +71,7 @@ namespace BomEasySettingWizard.Common
             foreach (string key in Config.Keys)
             {
                 writer.WriteStartElementAndXsiType("item", "ns1:KeyValue");
-                writer.WriteElementAndValue("Key", "xsd:string", key.ToString());
+                writer.WriteElementAndValue("Key", "xsd:string", key);
                 // A null value throws NullReferenceException on ToString.
                 writer.WriteElementAndValue("Value", "xsd:string", Config[key].ToString());
                 writer.WriteEndElement();
@@ -84,7 +84,7 @@ namespace BomEasySettingWizard.Common
             string element = "";
             foreach (KeyValuePair<string, string> pair in Config)
             {
-                element += string.Format("[key]={0}:[value]={1}\r\n", pair.Key.ToString(), pair.Value.ToString());
+                element += string.Format("[key]={0}:[value]={1}\r\n", pair.Key, pair.Value.ToString());
             }
             return element;
         }
